@@ -25,10 +25,10 @@ namespace CrosshairForAll
             GameObject crosshairInstance;
             crosshairInstance = UnityEngine.Object.Instantiate(Assets.LoadAsset<GameObject>("CrosshairAsSprite"), __instance.gameObject.transform.position, __instance.gameObject.transform.rotation, __instance.gameObject.transform);
 
-            crosshairInstance.gameObject.transform.localScale = new Vector3(3f, 3f, 3f);
+            crosshairInstance.transform.localScale = new Vector3(3f, 3f, 3f);
             // Local units in the gun's space, so after the 3x scale the marker sits above the gun
             // and follows it.
-            crosshairInstance.gameObject.transform.localPosition = new Vector3(0, 5, 0);
+            crosshairInstance.transform.localPosition = new Vector3(0, 5, 0);
             SpriteRenderer crosshairSprite;
             crosshairSprite = crosshairInstance.GetComponentInChildren<SpriteRenderer>();
             // Drawn on the MapParticle layer at order 1 to appear over map effects.
@@ -36,7 +36,7 @@ namespace CrosshairForAll
             crosshairSprite.sortingOrder = 1;
 
             ControllerCrosshair cc;
-            cc = crosshairInstance.gameObject.GetOrAddComponent<ControllerCrosshair>();
+            cc = crosshairInstance.GetOrAddComponent<ControllerCrosshair>();
             // The controller ties this marker to its own gun.
             cc.SetGun(__instance);
         }
